@@ -1357,6 +1357,11 @@ namespace SmsWin
             // numericUpDown_port
             // 
             this.numericUpDown_port.Location = new System.Drawing.Point(87, 32);
+            this.numericUpDown_port.Maximum = new decimal(new int[] {
+            32767,
+            0,
+            0,
+            0});
             this.numericUpDown_port.Name = "numericUpDown_port";
             this.numericUpDown_port.Size = new System.Drawing.Size(67, 20);
             this.numericUpDown_port.TabIndex = 3;

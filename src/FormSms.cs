@@ -341,6 +341,15 @@ namespace SmsWin
             }
         }
 
+        // as listas são mostradas em maiúsculas: o ficheiro é procurado sem distinguir maiúsculas
+        private string listFile(string list)
+        {
+            foreach (string file in Directory.GetFiles(Path.GetDirectoryName(Application.ExecutablePath), fileList + "*.txt"))
+                if (string.Equals(Path.GetFileName(file), fileList + list + ".txt", StringComparison.OrdinalIgnoreCase))
+                    return file;
+            return fileList + list + ".txt";
+        }
+
         private static string escapeFilter(string value)
         {
             return value.Replace("'", "''");
@@ -456,7 +465,7 @@ namespace SmsWin
                 {
                     foreach (DataRow row in dtContacts.Select("List='" + escapeFilter(listBox_send_list.SelectedItem.ToString()) + "'"))
                         row.Delete();
-                    File.Delete(fileList + listBox_send_list.SelectedItem.ToString() + ".txt");
+                    File.Delete(listFile(listBox_send_list.SelectedItem.ToString()));
                     listBox_send_list.Items.RemoveAt(listBox_send_list.SelectedIndex);
                     listBox_send_list.SelectedIndex = 0;
                     updateCountersLabel();
@@ -651,7 +660,7 @@ namespace SmsWin
             {
                 if (list.Contains("<"))
                     return;
-                using (StreamWriter writer = File.CreateText(fileList + list + ".txt"))
+                using (StreamWriter writer = File.CreateText(listFile(list)))
                 {
                     foreach (DataRow row in dtContacts.Select("List='" + escapeFilter(list) + "'"))
                         writer.WriteLine(row[0]?.ToString() + ";" + row[1]?.ToString());

@@ -63,6 +63,13 @@ namespace SmsWin
             startService(utilizador, password, proxy);
         }
 
+        // credenciais dadas, proxy do SmsWinConfig.xml
+        public ServiceSms(string utilizador, string password) : this()
+        {
+            vsh.Login = utilizador;
+            vsh.Password = password;
+        }
+
         public class ProxySettings
         {
             public string Ip { get; set; }
