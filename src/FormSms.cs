@@ -75,6 +75,8 @@ namespace SmsWin
 
         private void FormSms_Load(object sender, EventArgs e)
         {
+            if (dtContacts.Columns.Count > 0)
+                return; // no Mono o Load volta a correr quando a janela é recriada (ShowInTaskbar)
             try
             {
                 tabControl_SelectedIndexChanged(new object(), new EventArgs());
@@ -218,7 +220,16 @@ namespace SmsWin
         private void pictureBox_MouseClick(object sender, MouseEventArgs e)
         {
             if (!string.IsNullOrEmpty(companyUrl))
-                System.Diagnostics.Process.Start(companyUrl);
+                openShell(companyUrl);
+        }
+
+        // abrir pasta, ficheiro ou endereço: no Linux (Mono) através do xdg-open
+        private static void openShell(string path)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                System.Diagnostics.Process.Start("xdg-open", "\"" + path + "\"");
+            else
+                System.Diagnostics.Process.Start(path);
         }
 
         private void button_update_Click(object sender, EventArgs e)
@@ -454,7 +465,7 @@ namespace SmsWin
             msg += "...";
             MessageBox.Show(msg, "informação", MessageBoxButtons.OK, MessageBoxIcon.Information);
             string myDocs = Path.GetDirectoryName(Application.ExecutablePath) + Path.DirectorySeparatorChar.ToString();
-            System.Diagnostics.Process.Start(myDocs);
+            openShell(myDocs);
         }
 
         private void button_send_delList_Click(object sender, EventArgs e)
@@ -815,7 +826,7 @@ namespace SmsWin
                     if (msg.StartsWith("PATH-"))
                     {
                         MessageBox.Show("resultado do envio gravado em " + msg.Replace("PATH-", ""), "informação", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        System.Diagnostics.Process.Start(msg.Replace("PATH-", ""));
+                        openShell(msg.Replace("PATH-", ""));
                     }
                     else
                         MessageBox.Show(msg, "informação", MessageBoxButtons.OK, MessageBoxIcon.Information);

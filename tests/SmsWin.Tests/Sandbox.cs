@@ -30,7 +30,7 @@ namespace SmsWin.Tests
         public readonly List<string> Boxes = new List<string>();
         public DialogResult Answer = DialogResult.Yes;
         public Action OnTick;
-        private readonly string oldDir;
+        private readonly string oldDir, oldPath;
         private readonly string[] oldArgs;
         private readonly SynchronizationContext oldContext;
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -40,8 +40,10 @@ namespace SmsWin.Tests
             Dir = Path.Combine(Path.GetTempPath(), "smswin-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(Dir, "gw", "update"));
             File.WriteAllText(Path.Combine(Dir, "gw", "contas.txt"), "demo;demo;2;http://localhost/revenda\n");
-            File.WriteAllText(Path.Combine(Dir, "browser.sh"), "#!/bin/sh\necho \"$1\" >> \"" + Path.Combine(Dir, "opened.txt") + "\"\n");
-            Environment.SetEnvironmentVariable("BROWSER", "sh " + Path.Combine(Dir, "browser.sh"));
+            File.WriteAllText(Path.Combine(Dir, "xdg-open"), "#!/bin/sh\necho \"$1\" >> \"" + Path.Combine(Dir, "opened.txt") + "\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(Dir, "xdg-open")).WaitForExit();
+            oldPath = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", Dir + ":" + oldPath);
             oldDir = Environment.CurrentDirectory;
             oldArgs = Environment.GetCommandLineArgs();
             oldContext = SynchronizationContext.Current;
@@ -198,7 +200,7 @@ namespace SmsWin.Tests
             Environment.CurrentDirectory = oldDir;
             mono_runtime_set_main_args(oldArgs.Length, oldArgs);
             SynchronizationContext.SetSynchronizationContext(oldContext);
-            Environment.SetEnvironmentVariable("BROWSER", null);
+            Environment.SetEnvironmentVariable("PATH", oldPath);
             try { Directory.Delete(Dir, true); } catch (IOException) { }
         }
     }
