@@ -1475,7 +1475,7 @@ namespace SmsWin
             // FormSms
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(694, 560);
             this.Controls.Add(this.panel_loading);
             this.Controls.Add(this.tabControl);

@@ -404,7 +404,6 @@ namespace SmsWin
 
                     dataGridView_send_contactos.Visible = false;
                     dataGridView_send_contactos.DataSource = dtContacts;
-                    dataGridView_send_contactos.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                     dataGridView_send_contactos.Columns[1].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                     dataGridView_send_contactos.Columns[1].HeaderText = "NºTelemóvel";
                     dataGridView_send_contactos.Columns[2].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
@@ -413,6 +412,7 @@ namespace SmsWin
                     dataGridView_send_contactos.Columns[3].Visible = false;
                     dataGridView_send_contactos.Columns[4].Visible = false;
                     dataGridView_send_contactos.Columns[5].Visible = false;
+                    dataGridView_send_contactos.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                     dataGridView_send_contactos.Visible = true;
                     textBox_send_name_TextChanged(new object(), new EventArgs());
                 }

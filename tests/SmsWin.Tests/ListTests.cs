@@ -73,6 +73,8 @@ namespace SmsWin.Tests
                 Assert.Equal(new[] { "Rui;910000001", "Sofia;960000002", "Ana;920000003" }, File.ReadAllLines("SmsWinListAMIGOS.txt"));
 
                 DataGridView grid = Get<DataGridView>(f, "dataGridView_send_contactos");
+                Assert.True(grid.Columns[0].Width > 100);
+                Assert.InRange(Get<Button>(f, "button_send_send").Right, 0, Get<TabPage>(f, "tabPage_send").ClientSize.Width);
                 DataGridViewRow rui = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "Rui");
                 grid.ClearSelection();
                 rui.Selected = true;
