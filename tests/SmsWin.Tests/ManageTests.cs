@@ -21,32 +21,20 @@ namespace SmsWin.Tests
                 ds.Tables["MANAGE"].Rows[0]["PASSWORD"] = Encrypt.Encriptar("antiga");
                 ds.WriteXml("SmsWinConfig.xml");
                 string prefilled = null;
-                bool seen = false;
-                s.OnTick = () =>
+                bool stayed = false;
+                bool shown = s.RunStart<FormPassword>(fp =>
                 {
-                    FormPassword fp = Application.OpenForms.OfType<FormPassword>().FirstOrDefault();
-                    if (fp != null && prefilled == null)
-                    {
-                        prefilled = fp.textBox_password.Text;
-                        fp.BeginInvoke((Action)(() =>
-                        {
-                            Click(fp, "button_ok");
-                            fp.textBox_password.Text = "demo";
-                            Click(fp, "button_ok");
-                        }));
-                    }
-                    FormSms main = Application.OpenForms.OfType<FormSms>().FirstOrDefault();
-                    if (main != null && main.Visible && !seen)
-                    {
-                        seen = true;
-                        main.BeginInvoke((Action)main.Close);
-                    }
-                };
-                RunMain();
+                    prefilled = fp.textBox_password.Text;
+                    Click(fp, "button_ok");
+                    stayed = fp.DialogResult == DialogResult.None;
+                    fp.textBox_password.Text = "demo";
+                    Click(fp, "button_ok");
+                });
 
                 Assert.Equal("antiga", prefilled);
                 Assert.Equal(new[] { "autenticação inválida" }, s.Boxes);
-                Assert.True(seen);
+                Assert.True(shown);
+                Assert.True(stayed);
             }
         }
 

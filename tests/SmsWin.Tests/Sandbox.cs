@@ -139,6 +139,29 @@ namespace SmsWin.Tests
             WaitFor(() => !Get<Panel>(form, "panel_loading").Visible);
         }
 
+        // Program.Main with no arguments: acts on its login dialog, then closes the main window once it shows
+        public bool RunStart<T>(Action<T> login) where T : Form
+        {
+            bool acted = false, shown = false;
+            OnTick = () =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (dialog != null && !acted)
+                {
+                    acted = true;
+                    dialog.BeginInvoke((Action)(() => login(dialog)));
+                }
+                FormSms main = Application.OpenForms.OfType<FormSms>().FirstOrDefault();
+                if (main != null && main.Visible && !shown)
+                {
+                    shown = true;
+                    main.BeginInvoke((Action)main.Close);
+                }
+            };
+            RunMain();
+            return shown;
+        }
+
         public static void RunMain(params string[] args)
         {
             typeof(FormSms).Assembly.EntryPoint.Invoke(null, new object[] { args });

@@ -41,33 +41,19 @@ namespace SmsWin.Tests
         {
             using (Sandbox s = new Sandbox())
             {
-                bool typed = false, seen = false;
-                s.OnTick = () =>
+                bool stayed = false;
+                bool shown = s.RunStart<Form1Time>(first =>
                 {
-                    Form1Time first = Application.OpenForms.OfType<Form1Time>().FirstOrDefault();
-                    if (first != null && !typed)
-                    {
-                        typed = true;
-                        first.textBox_user.Text = "demo";
-                        first.textBox_password.Text = "errada";
-                        first.BeginInvoke((Action)(() =>
-                        {
-                            Click(first, "button_ok");
-                            Assert.True(first.Visible);
-                            first.textBox_password.Text = "demo";
-                            Click(first, "button_ok");
-                        }));
-                    }
-                    FormSms main = Application.OpenForms.OfType<FormSms>().FirstOrDefault();
-                    if (main != null && main.Visible && !seen)
-                    {
-                        seen = true;
-                        main.BeginInvoke((Action)main.Close);
-                    }
-                };
-                RunMain();
+                    first.textBox_user.Text = "demo";
+                    first.textBox_password.Text = "errada";
+                    Click(first, "button_ok");
+                    stayed = first.DialogResult == DialogResult.None;
+                    first.textBox_password.Text = "demo";
+                    Click(first, "button_ok");
+                });
 
-                Assert.True(seen);
+                Assert.True(shown);
+                Assert.True(stayed);
                 Assert.Equal(new[] { "autenticação inválida" }, s.Boxes);
                 Assert.Equal("demo", Config().Tables["MANAGE"].Rows[0]["USERNAME"]);
             }
