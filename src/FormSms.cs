@@ -1036,6 +1036,8 @@ namespace SmsWin
                 soapH.Login = textBox_gmailEmail.Text;
                 soapH.Password = textBox_gmailPassword.Text;
                 serviceSms.ValidacaoSoapHeaderValue = soapH;
+                if (serviceSmsProxy != null)
+                    serviceSms.Proxy = new System.Net.WebProxy(serviceSmsProxy.Ip, serviceSmsProxy.Port) { Credentials = new System.Net.NetworkCredential(serviceSmsProxy.UserName, serviceSmsProxy.Password) };
                 DataTable contatos = null;
                 string msg = serviceSms.BuscaContactosGmail(out contatos);
                 if (msg == string.Empty)

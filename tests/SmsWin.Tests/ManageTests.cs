@@ -45,6 +45,7 @@ namespace SmsWin.Tests
             {
                 DataSet dsRevendedor;
                 bool hasUpdate;
+                s.ServeUpdate(typeof(FormSms).Assembly.GetName().Version.ToString());
                 Assert.True(FormPassword.validate("demo", "demo", out dsRevendedor, out hasUpdate));
                 Assert.False(hasUpdate);
                 s.ServeUpdate();
@@ -244,6 +245,7 @@ namespace SmsWin.Tests
                 Assert.True(f.ShowInTaskbar);
 
                 f.WindowState = FormWindowState.Minimized;
+                s.WaitFor(() => !f.ShowInTaskbar);
                 Call(f, "notifyIcon_BalloonTipClicked", null, EventArgs.Empty);
                 Application.DoEvents();
                 Assert.Equal(FormWindowState.Normal, f.WindowState);

@@ -92,10 +92,10 @@ namespace SmsWin.Tests
             return File.ReadAllText(Path.Combine(Dir, "opened.txt"));
         }
 
-        // an assembly named SmsWin, version 9.0, that writes reiniciado.txt when run
-        public void ServeUpdate()
+        // an assembly named SmsWin, of the given version, that writes reiniciado.txt when run
+        public void ServeUpdate(string version = "9.0.0.0")
         {
-            AssemblyBuilder ab = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("SmsWin") { Version = new Version(9, 0, 0, 0) }, AssemblyBuilderAccess.Save, Path.Combine(Dir, "gw", "update"));
+            AssemblyBuilder ab = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("SmsWin") { Version = new Version(version) }, AssemblyBuilderAccess.Save, Path.Combine(Dir, "gw", "update"));
             ModuleBuilder mb = ab.DefineDynamicModule("SmsWin", "SmsWin.exe");
             TypeBuilder tb = mb.DefineType("Update", TypeAttributes.Public);
             MethodBuilder main = tb.DefineMethod("Main", MethodAttributes.Public | MethodAttributes.Static, typeof(void), System.Type.EmptyTypes);

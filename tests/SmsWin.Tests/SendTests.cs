@@ -49,7 +49,8 @@ namespace SmsWin.Tests
         {
             using (Sandbox s = new Sandbox())
             {
-                s.Pack(5);
+                s.Pack(1);
+                s.Pack(1);
                 FormSms f = OpenWithList(s, "Rui;910000001", "Sofia;960000002");
                 Type(f, "textBox_send_msg", "ola <NOME>, bom dia");
                 Click(f, "button_send_send");
@@ -88,6 +89,14 @@ namespace SmsWin.Tests
                 s.Pack(20);
                 FormSms f = OpenWithList(s, Enumerable.Range(1, 11).Select(i => "Erro" + i + ";12" + i).ToArray());
                 Type(f, "textBox_send_msg", "ola");
+                DataGridView grid = Get<DataGridView>(f, "dataGridView_send_contactos");
+                grid.Rows[0].Selected = true;
+                grid.Rows[0].Cells[2].Value = false;
+                Click(f, "button_send_send");
+                Assert.StartsWith("12", s.Last);
+                Assert.Empty(Directory.GetFiles(s.Dir, "SmsWinLog_*.txt"));
+
+                Click(f, "button_send_checkAll");
                 Click(f, "button_send_send");
 
                 string log = Directory.GetFiles(s.Dir, "SmsWinLog_*.txt").Single();
@@ -131,7 +140,7 @@ namespace SmsWin.Tests
             using (Sandbox s = new Sandbox())
             {
                 s.Pack(5);
-                FormSms f = OpenWithList(s, "Rui;910000001");
+                FormSms f = OpenWithList(s, "Rui;910000001", "Sofia;960000002");
                 Type(f, "textBox_send_msg", "amanha");
                 Get<DateTimePicker>(f, "dateTimePicker_send_toSend").Value = DateTime.Now.AddDays(1);
                 Click(f, "button_send_send");
@@ -145,10 +154,10 @@ namespace SmsWin.Tests
                 DateTimePicker fim = Get<DateTimePicker>(f, "dateTimePicker_sent_dtFim");
                 fim.Value = DateTime.Now.AddDays(2);
                 Click(f, "button_sent_search");
-                Assert.Equal(2, Get<DataGridView>(f, "dataGridView_sent").RowCount);
+                Assert.Equal(3, Get<DataGridView>(f, "dataGridView_sent").RowCount);
                 string status = Get<ToolStripStatusLabel>(f, "toolStripStatusLabel_sent").Text;
-                Assert.Contains("enviado: 1  /2", status);
-                Assert.Contains("agendado: 1  /2", status);
+                Assert.Contains("enviado: 1  /3", status);
+                Assert.Contains("agendado: 2  /3", status);
 
                 ini.Value = DateTime.Now.AddDays(-3);
                 fim.Value = DateTime.Now.AddDays(-2);
@@ -175,6 +184,7 @@ namespace SmsWin.Tests
                 Assert.Equal(1, packs.RowCount);
                 Assert.Equal("C7", packs.Rows[0].Cells[0].Value);
                 Assert.Equal(7, packs.Rows[0].Cells[1].Value);
+                Assert.Equal(DateTime.Now.AddDays(30).Date, ((DateTime)packs.Rows[0].Cells[2].Value).Date);
             }
         }
     }
