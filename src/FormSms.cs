@@ -1037,7 +1037,7 @@ namespace SmsWin
                 soapH.Password = textBox_gmailPassword.Text;
                 serviceSms.ValidacaoSoapHeaderValue = soapH;
                 if (serviceSmsProxy != null)
-                    serviceSms.Proxy = new System.Net.WebProxy(serviceSmsProxy.Ip, serviceSmsProxy.Port) { Credentials = new System.Net.NetworkCredential(serviceSmsProxy.UserName, serviceSmsProxy.Password) };
+                    serviceSms.Proxy = ServiceSms.webProxy(serviceSmsProxy);
                 DataTable contatos = null;
                 string msg = serviceSms.BuscaContactosGmail(out contatos);
                 if (msg == string.Empty)

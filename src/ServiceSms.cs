@@ -92,13 +92,16 @@ namespace SmsWin
 
             //Verificar se tem Proxy
             if (proxy != null)
-            {
-                WebProxy myProxy = null;
-                NetworkCredential credential = new NetworkCredential(proxy.UserName, proxy.Password);
-                myProxy = new WebProxy(proxy.Ip, proxy.Port);
-                myProxy.Credentials = credential;
-                smsMaster.Proxy = myProxy;
-            }
+                smsMaster.Proxy = webProxy(proxy);
+        }
+
+        internal static WebProxy webProxy(ProxySettings proxy)
+        {
+            WebProxy myProxy = null;
+            NetworkCredential credential = new NetworkCredential(proxy.UserName, proxy.Password);
+            myProxy = new WebProxy(proxy.Ip, proxy.Port);
+            myProxy.Credentials = credential;
+            return myProxy;
         }
 
         public int _verificaSaldo(out List<ListaSaldoSMS> listaSaldoSMS)
