@@ -8,6 +8,7 @@ namespace SmsWin
         {
             if (disposing && (components != null))
             {
+                notifyIcon.Visible = false; // no Mono o ícone que mostrou um balão falha ao sair se ficar visível
                 components.Dispose();
             }
             base.Dispose(disposing);

@@ -209,12 +209,14 @@ namespace SmsWin
         {
             this.WindowState = FormWindowState.Normal;
             this.ShowInTaskbar = true;
+            listBox_send_list_SelectedIndexChanged(sender, e); // no Mono a grelha refaz as colunas quando a janela é recriada
         }
 
         private void notifyIcon_BalloonTipClicked(object sender, EventArgs e)
         {
             this.WindowState = FormWindowState.Normal;
             this.ShowInTaskbar = true;
+            listBox_send_list_SelectedIndexChanged(sender, e); // no Mono a grelha refaz as colunas quando a janela é recriada
         }
 
         private void pictureBox_MouseClick(object sender, MouseEventArgs e)
@@ -1330,6 +1332,7 @@ namespace SmsWin
             if (gmailLoad)
                 listBox_send_list.Items.Add(listGmail);
             listBox_send_list.SelectedIndex = 0;            
+            updateCountersLabel();
             panel_loading.Visible = false;
             tabControl.Enabled = true;
             if (textBox_manage_user.Text == string.Empty)

@@ -61,12 +61,14 @@ namespace SmsWin
                     Form1Time form1 = new Form1Time();
                     if (form1.ShowDialog() == DialogResult.OK)
                         Application.Run(new FormSms(ds, form1.textBox_user.Text, form1.textBox_password.Text, form1.needUpdate, form1.dsRevendedores, true));
+                    form1.Dispose(); // no Mono o diálogo por libertar, dono de uma caixa de mensagem, faz falhar a saída
                 }
                 else
                 {
                     FormPassword fp = new FormPassword(user, pass);
                     if (fp.ShowDialog() == DialogResult.OK)
                         Application.Run(new FormSms(ds, user, fp.textBox_password.Text, fp.hasUpdate, fp.dsRevendedor, false));
+                    fp.Dispose(); // no Mono o diálogo por libertar, dono de uma caixa de mensagem, faz falhar a saída
                 }
             }
         }

@@ -38,6 +38,7 @@ namespace SmsWin.Tests
                 Assert.Single(Directory.GetFiles(s.Dir, "SmsWinList*.txt"), n => n.ToUpper().EndsWith("SMSWINLISTCLIENTES.TXT"));
                 Click(f, "button_send_refreshList");
                 s.WaitLoaded(f);
+                Assert.Equal("0/2", Counter(f));
                 Assert.Equal(new object[] { " < TODOS OS CONTACTOS >", "AMIGOS", "CLIENTES" }, Lists(f).Cast<string>().OrderBy(l => l));
                 SelectList(f, "CLIENTES");
                 AddContact(f, "Rita", "930000002");

@@ -235,7 +235,10 @@ namespace SmsWin.Tests
             using (System.Diagnostics.Process wm = System.Diagnostics.Process.Start("openbox"))
             try
             {
+                File.WriteAllLines("SmsWinListAmigos.txt", new[] { "Rui;910000001" });
                 FormSms f = s.Open();
+                Tab(f, "tabPage_send");
+                DataGridView grid = Get<DataGridView>(f, "dataGridView_send_contactos");
                 System.Threading.Thread.Sleep(1000);
                 f.WindowState = FormWindowState.Minimized;
                 s.WaitFor(() => !f.ShowInTaskbar);
@@ -243,12 +246,14 @@ namespace SmsWin.Tests
                 Application.DoEvents();
                 Assert.Equal(FormWindowState.Normal, f.WindowState);
                 Assert.True(f.ShowInTaskbar);
+                Assert.Equal(new[] { "Nome", "NºTelemóvel", "" }, grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
 
                 f.WindowState = FormWindowState.Minimized;
                 s.WaitFor(() => !f.ShowInTaskbar);
                 Call(f, "notifyIcon_BalloonTipClicked", null, EventArgs.Empty);
                 Application.DoEvents();
                 Assert.Equal(FormWindowState.Normal, f.WindowState);
+                Assert.Equal(new[] { "Nome", "NºTelemóvel", "" }, grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
                 Assert.Empty(s.Boxes);
             }
             finally
