@@ -18,7 +18,7 @@ namespace SmsWin
             ICryptoTransform DESEncrypt = des.CreateEncryptor();
 
             System.Text.ASCIIEncoding codificador = new System.Text.ASCIIEncoding();
-            byte[] buff = System.Text.Encoding.ASCII.GetBytes(Texto + "|" + Environment.MachineName);
+            byte[] buff = System.Text.Encoding.UTF8.GetBytes(Texto + "|" + Environment.MachineName);
 
             return System.Convert.ToBase64String(DESEncrypt.TransformFinalBlock(buff, 0, buff.Length));
         }
@@ -33,10 +33,10 @@ namespace SmsWin
                 ICryptoTransform DESDecrypt = des.CreateDecryptor();
 
                 byte[] buffer = Convert.FromBase64String(Texto);
-                string chave = System.Text.Encoding.ASCII.GetString(DESDecrypt.TransformFinalBlock(buffer, 0, buffer.Length));
+                string chave = System.Text.Encoding.UTF8.GetString(DESDecrypt.TransformFinalBlock(buffer, 0, buffer.Length));
                 string[] ar = chave.Split('|');
-                if (ar.Length > 1 && Environment.MachineName == ar[1])
-                    return ar[0];
+                if (ar.Length > 1 && Environment.MachineName == ar[ar.Length - 1])
+                    return chave.Substring(0, chave.LastIndexOf('|'));
             }
 
             return string.Empty;

@@ -1359,7 +1359,7 @@ namespace SmsWin
             // 
             this.numericUpDown_port.Location = new System.Drawing.Point(87, 32);
             this.numericUpDown_port.Maximum = new decimal(new int[] {
-            32767,
+            65535,
             0,
             0,
             0});

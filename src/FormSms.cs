@@ -105,7 +105,7 @@ namespace SmsWin
                 textBox_gmailPassword.Text = Encrypt.Desencriptar(dsLocalConfig.Tables["CONFIG"].Rows[0]["GENERAL_GMAIL_PASSWORD"].ToString());
 
                 textBox_proxy_ip.Text = dsLocalConfig.Tables["CONFIG"].Rows[0]["PROXY_IP"].ToString();
-                short porta = 0; short.TryParse(dsLocalConfig.Tables["CONFIG"].Rows[0]["PROXY_PORT"].ToString(), out porta);
+                int porta = 0; int.TryParse(dsLocalConfig.Tables["CONFIG"].Rows[0]["PROXY_PORT"].ToString(), out porta);
                 numericUpDown_port.Value = porta;
                 textBox_proxy_username.Text = dsLocalConfig.Tables["CONFIG"].Rows[0]["PROXY_USERNAME"].ToString();
                 textBox_proxy_password.Text = Encrypt.Desencriptar(dsLocalConfig.Tables["CONFIG"].Rows[0]["PROXY_PASSWORD"].ToString());
@@ -114,7 +114,7 @@ namespace SmsWin
                 {
                     serviceSmsProxy = new ServiceSms.ProxySettings();
                     serviceSmsProxy.Ip = textBox_proxy_ip.Text;
-                    serviceSmsProxy.Port = (short)numericUpDown_port.Value;
+                    serviceSmsProxy.Port = (int)numericUpDown_port.Value;
                     serviceSmsProxy.UserName = textBox_proxy_username.Text;
                     serviceSmsProxy.Password = textBox_proxy_password.Text;
                 }
@@ -360,7 +360,7 @@ namespace SmsWin
             foreach (string file in Directory.GetFiles(Path.GetDirectoryName(Application.ExecutablePath), fileList + "*.txt"))
                 if (string.Equals(Path.GetFileName(file), fileList + list + ".txt", StringComparison.OrdinalIgnoreCase))
                     return file;
-            return fileList + list + ".txt";
+            return Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), fileList + list + ".txt");
         }
 
         private static string escapeFilter(string value)
@@ -429,7 +429,7 @@ namespace SmsWin
         {
             try
             {
-                using (File.CreateText(fileList + textBox_send_list.Text + ".txt"))
+                using (File.CreateText(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), fileList + textBox_send_list.Text + ".txt")))
                 {
                     listBox_send_list.Items.Add(textBox_send_list.Text);
                 }
@@ -452,8 +452,8 @@ namespace SmsWin
             panel_loading.Visible = true;
             tabControl.Enabled = false;
             prepareToLoadLists();
-            backgroundWorker.RunWorkerAsync();
             updateCountersLabel();
+            backgroundWorker.RunWorkerAsync();
 
         }
 

@@ -5,6 +5,7 @@ using System.Net;
 using System.Data;
 using SmsWin.SmsMaster;
 using System.IO;
+using System.Globalization;
 
 
 namespace SmsWin
@@ -43,8 +44,8 @@ namespace SmsWin
                         {
                             p = new ProxySettings();
                             p.Ip = ds.Tables["CONFIG"].Rows[0]["PROXY_IP"].ToString();
-                            short port = 0;
-                            short.TryParse(ds.Tables["CONFIG"].Rows[0]["PROXY_PORT"].ToString(), out port);
+                            int port = 0;
+                            int.TryParse(ds.Tables["CONFIG"].Rows[0]["PROXY_PORT"].ToString(), out port);
                             p.Port = port;
                             p.UserName = ds.Tables["CONFIG"].Rows[0]["PROXY_USERNAME"].ToString();
                             p.Password = Encrypt.Desencriptar(ds.Tables["CONFIG"].Rows[0]["PROXY_PASSWORD"].ToString());
@@ -73,7 +74,7 @@ namespace SmsWin
         public class ProxySettings
         {
             public string Ip { get; set; }
-            public short Port { get; set; }
+            public int Port { get; set; }
             public string UserName { get; set; }
             public string Password { get; set; }
         }
@@ -146,12 +147,12 @@ namespace SmsWin
         public ListaEnvioSMS[] _enviaSms(List<ListaEnvioSMS> listaEnvioSMS, string mensagem, int nivelPrioridade, DateTime dataParaEnvio)
         {
             ListaEnvioSMS[] lista = listaEnvioSMS.ToArray();
-            return smsMaster.EnviaSMS(lista, mensagem.Trim().Replace("\r\n", " "), nivelPrioridade, Convert.ToDateTime(dataParaEnvio.ToUniversalTime().ToString("r")));
+            return smsMaster.EnviaSMS(lista, mensagem.Trim().Replace("\r\n", " "), nivelPrioridade, Convert.ToDateTime(dataParaEnvio.ToUniversalTime().ToString("r"), CultureInfo.InvariantCulture).ToUniversalTime());
         }
 
         public int _enviaSms(string msgClienteID, string nrTelefone, string mensagem, int nivelPrioridade, DateTime dataParaEnvio)
         {
-            return smsMaster.EnviaSMS(msgClienteID, nrTelefone, mensagem.Trim().Replace("\r\n", " "), nivelPrioridade, Convert.ToDateTime(dataParaEnvio.ToUniversalTime().ToString("r")));
+            return smsMaster.EnviaSMS(msgClienteID, nrTelefone, mensagem.Trim().Replace("\r\n", " "), nivelPrioridade, Convert.ToDateTime(dataParaEnvio.ToUniversalTime().ToString("r"), CultureInfo.InvariantCulture).ToUniversalTime());
         }
 
         public int _enviaSms(string nrTelefone, string mensagem, int nivelPrioridade, DateTime dataParaEnvio)

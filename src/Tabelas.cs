@@ -23,7 +23,7 @@ namespace SmsWin
             dt.Columns.Add("GENERAL_LOAD_GMAIL", typeof(Boolean));
 
             dt.Columns.Add("PROXY_IP", typeof(string));
-            dt.Columns.Add("PROXY_PORT", typeof(short));
+            dt.Columns.Add("PROXY_PORT", typeof(int));
             dt.Columns.Add("PROXY_USERNAME", typeof(string));
             dt.Columns.Add("PROXY_PASSWORD", typeof(string));
 

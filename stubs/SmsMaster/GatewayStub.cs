@@ -269,7 +269,7 @@ namespace SmsMasterStub
             Pack pack = inDate.Where(p => p.Saldo > 0).OrderBy(p => p.Validade).FirstOrDefault();
             if (pack == null) return 6;
             pack.Saldo--;
-            // The client sends the UTC time with no kind: treat an unspecified kind as UTC; store local time.
+            // An unspecified kind is taken as UTC; store local time.
             DateTime local = dataParaEnvio.Kind == DateTimeKind.Unspecified
                 ? DateTime.SpecifyKind(dataParaEnvio, DateTimeKind.Utc).ToLocalTime() : dataParaEnvio.ToLocalTime();
             File.AppendAllText(PathOf("mensagens.txt"), string.Join("\t", Clean(account[0]), Clean(msgClienteID), nr, Clean(mensagem),

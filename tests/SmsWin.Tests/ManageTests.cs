@@ -154,7 +154,7 @@ namespace SmsWin.Tests
                 Type(f, "textBox_proxy_ip", "127.0.0.1");
                 Get<NumericUpDown>(f, "numericUpDown_port").Value = 3128;
                 Type(f, "textBox_proxy_username", "proxyuser");
-                Type(f, "textBox_proxy_password", "psenha");
+                Type(f, "textBox_proxy_password", "psenhaç");
                 Click(f, "button_config_generalSave");
                 f.Dispose();
 
@@ -167,14 +167,14 @@ namespace SmsWin.Tests
 
                 FormSms again = s.Open(false);
                 Assert.Equal("eu@gmail.com", Get<TextBox>(again, "textBox_gmailEmail").Text);
-                Assert.Equal("psenha", Get<TextBox>(again, "textBox_proxy_password").Text);
+                Assert.Equal("psenhaç", Get<TextBox>(again, "textBox_proxy_password").Text);
                 Assert.Equal(3128, Get<NumericUpDown>(again, "numericUpDown_port").Value);
                 Assert.True(Get<CheckBox>(again, "checkBox_savePassword").Checked);
                 Assert.Equal(3128, Get<ServiceSms.ProxySettings>(again, "serviceSmsProxy").Port);
 
                 WebProxy proxy = (WebProxy)Get<SmsMaster.ServicoSmsMaster>(new ServiceSms(), "smsMaster").Proxy;
                 Assert.Equal(new Uri("http://127.0.0.1:3128/"), proxy.Address);
-                Assert.Equal("psenha", proxy.Credentials.GetCredential(proxy.Address, "Basic").Password);
+                Assert.Equal("psenhaç", proxy.Credentials.GetCredential(proxy.Address, "Basic").Password);
             }
         }
 
