@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -191,6 +192,15 @@ namespace SmsWin.Tests
         public static void Click(object form, string button)
         {
             Get<Button>(form, button).PerformClick();
+        }
+
+        // the click as on a machine set to the given culture
+        public static void Click(object form, string button, string culture)
+        {
+            CultureInfo old = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo(culture);
+            try { Click(form, button); }
+            finally { Thread.CurrentThread.CurrentCulture = old; }
         }
 
         public static void Type(object form, string textBox, string text)

@@ -1,8 +1,6 @@
 using System;
-using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using static SmsWin.Tests.Sandbox;
@@ -32,10 +30,7 @@ namespace SmsWin.Tests
                 Type(f, "textBox_send_clientMsgId", "camp");
                 Get<ComboBox>(f, "comboBox_send_priority").SelectedIndex = 2;
                 Get<DateTimePicker>(f, "dateTimePicker_send_toSend").Value = when;
-                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-                Thread.CurrentThread.CurrentCulture = new CultureInfo("th-TH"); // a calendar other than the gregorian
-                Click(f, "button_send_send");
-                Thread.CurrentThread.CurrentCulture = culture;
+                Click(f, "button_send_send", "th-TH"); // a calendar other than the gregorian
 
                 Assert.Equal("enviar mensagem para 3 contacto(s)?", s.Boxes[0]);
                 Assert.Equal("123: nº telemóvel inválido" + Environment.NewLine + Environment.NewLine + "2 mensagens submetida(s) com sucesso.", s.Boxes[1]);
@@ -133,10 +128,7 @@ namespace SmsWin.Tests
                 Click(f, "button_simpleSend");
                 Assert.Equal("nº telemóvel inválido", s.Last);
                 Type(f, "textBox_simpleTlm", "912345678");
-                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-                Thread.CurrentThread.CurrentCulture = new CultureInfo("th-TH");
-                Click(f, "button_simpleSend");
-                Thread.CurrentThread.CurrentCulture = culture;
+                Click(f, "button_simpleSend", "th-TH");
                 Assert.Equal("mensagem submetida com sucesso.", s.Last);
                 Assert.Equal("912345678", s.Sent().Single()[2]);
             }
