@@ -43,7 +43,7 @@ namespace SmsWin
             this.label_msg = new System.Windows.Forms.Label();
             this.tabControl = new System.Windows.Forms.TabControl();
             this.tabPage_send = new System.Windows.Forms.TabPage();
-            this.button_gmailCheck = new System.Windows.Forms.Button();
+            this.button_gmail = new System.Windows.Forms.Button();
             this.button_outlook = new System.Windows.Forms.Button();
             this.label_send_counter_filter = new System.Windows.Forms.Label();
             this.label_send_counter = new System.Windows.Forms.Label();
@@ -99,7 +99,7 @@ namespace SmsWin
             this.button_manage_showPassword = new System.Windows.Forms.Button();
             this.tabControl_manage_password = new System.Windows.Forms.TabControl();
             this.tabPage_password = new System.Windows.Forms.TabPage();
-            this.textBox_manahe_confirmPassword = new System.Windows.Forms.TextBox();
+            this.textBox_manage_confirmPassword = new System.Windows.Forms.TextBox();
             this.textBox_manage_newPassword = new System.Windows.Forms.TextBox();
             this.tabPage_config = new System.Windows.Forms.TabPage();
             this.button_config_generalSave = new System.Windows.Forms.Button();
@@ -118,7 +118,7 @@ namespace SmsWin
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.checkBox_outlookAdd = new System.Windows.Forms.CheckBox();
             this.checkBox_outlookDelete = new System.Windows.Forms.CheckBox();
-            this.checkBox_oulookUpdate = new System.Windows.Forms.CheckBox();
+            this.checkBox_outlookUpdate = new System.Windows.Forms.CheckBox();
             this.checkBox_outlookLoad = new System.Windows.Forms.CheckBox();
             this.checkBox_savePassword = new System.Windows.Forms.CheckBox();
             this.tabPage_config_proxy = new System.Windows.Forms.TabPage();
@@ -414,7 +414,7 @@ namespace SmsWin
             // tabPage_send
             // 
             this.tabPage_send.Controls.Add(label20);
-            this.tabPage_send.Controls.Add(this.button_gmailCheck);
+            this.tabPage_send.Controls.Add(this.button_gmail);
             this.tabPage_send.Controls.Add(this.button_outlook);
             this.tabPage_send.Controls.Add(this.label_send_counter_filter);
             this.tabPage_send.Controls.Add(this.label_send_counter);
@@ -459,15 +459,15 @@ namespace SmsWin
             this.tabPage_send.ToolTipText = "avançado";
             this.tabPage_send.UseVisualStyleBackColor = true;
             // 
-            // button_gmailCheck
+            // button_gmail
             // 
-            this.button_gmailCheck.Image = global::SmsWin.Properties.Resources.Google_gMail16;
-            this.button_gmailCheck.Location = new System.Drawing.Point(169, 180);
-            this.button_gmailCheck.Name = "button_gmailCheck";
-            this.button_gmailCheck.Size = new System.Drawing.Size(24, 23);
-            this.button_gmailCheck.TabIndex = 7;
-            this.button_gmailCheck.UseVisualStyleBackColor = true;
-            this.button_gmailCheck.Click += new System.EventHandler(this.button_gmail_Click);
+            this.button_gmail.Image = global::SmsWin.Properties.Resources.Google_gMail16;
+            this.button_gmail.Location = new System.Drawing.Point(169, 180);
+            this.button_gmail.Name = "button_gmail";
+            this.button_gmail.Size = new System.Drawing.Size(24, 23);
+            this.button_gmail.TabIndex = 7;
+            this.button_gmail.UseVisualStyleBackColor = true;
+            this.button_gmail.Click += new System.EventHandler(this.button_gmail_Click);
             // 
             // button_outlook
             // 
@@ -1076,7 +1076,7 @@ namespace SmsWin
             // 
             // tabPage_password
             // 
-            this.tabPage_password.Controls.Add(this.textBox_manahe_confirmPassword);
+            this.tabPage_password.Controls.Add(this.textBox_manage_confirmPassword);
             this.tabPage_password.Controls.Add(label3);
             this.tabPage_password.Controls.Add(this.textBox_manage_newPassword);
             this.tabPage_password.Controls.Add(label2);
@@ -1089,14 +1089,14 @@ namespace SmsWin
             this.tabPage_password.Text = "alterar palavra-passe";
             this.tabPage_password.UseVisualStyleBackColor = true;
             // 
-            // textBox_manahe_confirmPassword
+            // textBox_manage_confirmPassword
             // 
-            this.textBox_manahe_confirmPassword.Location = new System.Drawing.Point(63, 32);
-            this.textBox_manahe_confirmPassword.Name = "textBox_manahe_confirmPassword";
-            this.textBox_manahe_confirmPassword.Size = new System.Drawing.Size(233, 20);
-            this.textBox_manahe_confirmPassword.TabIndex = 3;
-            this.textBox_manahe_confirmPassword.UseSystemPasswordChar = true;
-            this.textBox_manahe_confirmPassword.TextChanged += new System.EventHandler(this.textBox_manage_newPassword_TextChanged);
+            this.textBox_manage_confirmPassword.Location = new System.Drawing.Point(63, 32);
+            this.textBox_manage_confirmPassword.Name = "textBox_manage_confirmPassword";
+            this.textBox_manage_confirmPassword.Size = new System.Drawing.Size(233, 20);
+            this.textBox_manage_confirmPassword.TabIndex = 3;
+            this.textBox_manage_confirmPassword.UseSystemPasswordChar = true;
+            this.textBox_manage_confirmPassword.TextChanged += new System.EventHandler(this.textBox_manage_newPassword_TextChanged);
             // 
             // textBox_manage_newPassword
             // 
@@ -1271,7 +1271,7 @@ namespace SmsWin
             // 
             this.groupBox2.Controls.Add(this.checkBox_outlookAdd);
             this.groupBox2.Controls.Add(this.checkBox_outlookDelete);
-            this.groupBox2.Controls.Add(this.checkBox_oulookUpdate);
+            this.groupBox2.Controls.Add(this.checkBox_outlookUpdate);
             this.groupBox2.Location = new System.Drawing.Point(9, 37);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Size = new System.Drawing.Size(249, 45);
@@ -1300,15 +1300,15 @@ namespace SmsWin
             this.checkBox_outlookDelete.Text = "remover";
             this.checkBox_outlookDelete.UseVisualStyleBackColor = true;
             // 
-            // checkBox_oulookUpdate
+            // checkBox_outlookUpdate
             // 
-            this.checkBox_oulookUpdate.AutoSize = true;
-            this.checkBox_oulookUpdate.Location = new System.Drawing.Point(89, 19);
-            this.checkBox_oulookUpdate.Name = "checkBox_oulookUpdate";
-            this.checkBox_oulookUpdate.Size = new System.Drawing.Size(71, 17);
-            this.checkBox_oulookUpdate.TabIndex = 1;
-            this.checkBox_oulookUpdate.Text = "actualizar";
-            this.checkBox_oulookUpdate.UseVisualStyleBackColor = true;
+            this.checkBox_outlookUpdate.AutoSize = true;
+            this.checkBox_outlookUpdate.Location = new System.Drawing.Point(89, 19);
+            this.checkBox_outlookUpdate.Name = "checkBox_outlookUpdate";
+            this.checkBox_outlookUpdate.Size = new System.Drawing.Size(71, 17);
+            this.checkBox_outlookUpdate.TabIndex = 1;
+            this.checkBox_outlookUpdate.Text = "actualizar";
+            this.checkBox_outlookUpdate.UseVisualStyleBackColor = true;
             // 
             // checkBox_outlookLoad
             // 
@@ -1546,7 +1546,7 @@ namespace SmsWin
         private System.Windows.Forms.TabPage tabPage1;
         private System.Windows.Forms.Button button_manage_passwordSave;
         private System.Windows.Forms.Button button_manage_showPassword;
-        private System.Windows.Forms.TextBox textBox_manahe_confirmPassword;
+        private System.Windows.Forms.TextBox textBox_manage_confirmPassword;
         private System.Windows.Forms.TextBox textBox_manage_newPassword;
         private System.Windows.Forms.TextBox textBox_manage_currentPassword;
         private System.Windows.Forms.Button button_sent_search;
@@ -1604,7 +1604,7 @@ namespace SmsWin
         private System.Windows.Forms.CheckBox checkBox_savePassword;
         private System.Windows.Forms.Button button_outlook;
         private System.Windows.Forms.CheckBox checkBox_outlookLoad;
-        private System.Windows.Forms.Button button_gmailCheck;
+        private System.Windows.Forms.Button button_gmail;
         private System.Windows.Forms.CheckBox checkBox_gmailLoad;
         private System.Windows.Forms.TextBox textBox_gmailPassword;
         private System.Windows.Forms.TextBox textBox_gmailEmail;
@@ -1618,7 +1618,7 @@ namespace SmsWin
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.CheckBox checkBox_outlookAdd;
         private System.Windows.Forms.CheckBox checkBox_outlookDelete;
-        private System.Windows.Forms.CheckBox checkBox_oulookUpdate;
+        private System.Windows.Forms.CheckBox checkBox_outlookUpdate;
         private System.Windows.Forms.Panel panel_loading;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.ComponentModel.BackgroundWorker backgroundWorker;

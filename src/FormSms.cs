@@ -67,7 +67,7 @@ namespace SmsWin
             sharedToolTip.SetToolTip(button_send_send, "enviar mensagem para contactos marcados");
             sharedToolTip.SetToolTip(button_update, "actualizar e-SmsWin");
             sharedToolTip.SetToolTip(button_outlook, "lista de contactos do outlook");            
-            sharedToolTip.SetToolTip(button_gmailCheck, "lista de contactos do gmail");            
+            sharedToolTip.SetToolTip(button_gmail, "lista de contactos do gmail");            
             setHeader(hasUpdate, dsRevendedor);
             if (firstTime)
                 button_config_generalSave_Click(new object(), new EventArgs());
@@ -1166,7 +1166,7 @@ namespace SmsWin
                 bool show = textBox_manage_currentPassword.UseSystemPasswordChar;
                 textBox_manage_currentPassword.UseSystemPasswordChar = !show;
                 textBox_manage_newPassword.UseSystemPasswordChar = !show;
-                textBox_manahe_confirmPassword.UseSystemPasswordChar = !show;
+                textBox_manage_confirmPassword.UseSystemPasswordChar = !show;
             }
             catch (Exception ex)
             {
@@ -1186,11 +1186,11 @@ namespace SmsWin
                     textBox_manage_currentPassword.Focus();
                     return;
                 }
-                if (textBox_manage_newPassword.Text != textBox_manahe_confirmPassword.Text)
+                if (textBox_manage_newPassword.Text != textBox_manage_confirmPassword.Text)
                 {
                     MessageBox.Show("necessário confirmar password nova.", "informação", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    textBox_manahe_confirmPassword.BackColor = Color.LightSalmon;
-                    textBox_manahe_confirmPassword.Focus();
+                    textBox_manage_confirmPassword.BackColor = Color.LightSalmon;
+                    textBox_manage_confirmPassword.Focus();
                     return;
                 }
                 
@@ -1203,8 +1203,8 @@ namespace SmsWin
                     textBox_manage_currentPassword.Text = string.Empty;
                     textBox_manage_newPassword.Text = string.Empty;
                     textBox_manage_newPassword.BackColor = Color.White;
-                    textBox_manahe_confirmPassword.Text = string.Empty;
-                    textBox_manahe_confirmPassword.BackColor = Color.White;
+                    textBox_manage_confirmPassword.Text = string.Empty;
+                    textBox_manage_confirmPassword.BackColor = Color.White;
                 }
                 else
                     MessageBox.Show(serviceSms._msgRetorno(ret), "aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1269,15 +1269,15 @@ namespace SmsWin
 
         private void textBox_manage_newPassword_TextChanged(object sender, EventArgs e)
         {
-            if (textBox_manage_newPassword.Text == textBox_manahe_confirmPassword.Text)
+            if (textBox_manage_newPassword.Text == textBox_manage_confirmPassword.Text)
             {
                 textBox_manage_newPassword.BackColor = Color.LightGreen;
-                textBox_manahe_confirmPassword.BackColor = Color.LightGreen;
+                textBox_manage_confirmPassword.BackColor = Color.LightGreen;
             }
             else
             {
                 textBox_manage_newPassword.BackColor = Color.White;
-                textBox_manahe_confirmPassword.BackColor = Color.White;
+                textBox_manage_confirmPassword.BackColor = Color.White;
             }
         }
 

@@ -116,17 +116,17 @@ namespace SmsWin.Tests
                 Assert.True(current.UseSystemPasswordChar);
                 Click(f, "button_manage_showPassword");
                 Assert.False(current.UseSystemPasswordChar);
-                Assert.False(Get<TextBox>(f, "textBox_manahe_confirmPassword").UseSystemPasswordChar);
+                Assert.False(Get<TextBox>(f, "textBox_manage_confirmPassword").UseSystemPasswordChar);
                 Click(f, "button_manage_showPassword");
                 Assert.True(Get<TextBox>(f, "textBox_manage_newPassword").UseSystemPasswordChar);
 
                 Type(f, "textBox_manage_currentPassword", "demo");
                 Type(f, "textBox_manage_newPassword", "nova");
-                Type(f, "textBox_manahe_confirmPassword", "outra");
+                Type(f, "textBox_manage_confirmPassword", "outra");
                 Click(f, "button_manage_passwordSave");
                 Assert.Equal("necessário confirmar password nova.", s.Last);
                 Type(f, "textBox_manage_currentPassword", "errada");
-                Type(f, "textBox_manahe_confirmPassword", "nova");
+                Type(f, "textBox_manage_confirmPassword", "nova");
                 Click(f, "button_manage_passwordSave");
                 Assert.Equal("autenticação inválida", s.Last);
                 Type(f, "textBox_manage_currentPassword", "demo");
@@ -209,14 +209,14 @@ namespace SmsWin.Tests
             {
                 File.WriteAllLines(Path.Combine(s.Dir, "gw", "gmail.txt"), new[] { "eu@gmail.com;Rui;910000001", "outro@gmail.com;Ana;920000002" });
                 FormSms f = s.Open();
-                Click(f, "button_gmailCheck");
+                Click(f, "button_gmail");
                 Assert.Same(Get<TabPage>(f, "tabPage_config"), Get<TabControl>(f, "tabControl").SelectedTab);
 
                 Type(f, "textBox_gmailEmail", "eu@gmail.com");
                 Get<CheckBox>(f, "checkBox_gmailLoad").Checked = true;
                 Click(f, "button_config_generalSave");
                 Tab(f, "tabPage_send");
-                Click(f, "button_gmailCheck");
+                Click(f, "button_gmail");
                 s.WaitLoaded(f);
                 SelectList(f, " < GMAIL > ");
                 DataGridView grid = Get<DataGridView>(f, "dataGridView_send_contactos");
