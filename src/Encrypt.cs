@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Security.Cryptography;
-using System.Windows.Forms;
 
 namespace SmsWin
 {
@@ -17,7 +16,6 @@ namespace SmsWin
             des.Mode = CipherMode.ECB;
             ICryptoTransform DESEncrypt = des.CreateEncryptor();
 
-            System.Text.ASCIIEncoding codificador = new System.Text.ASCIIEncoding();
             byte[] buff = System.Text.Encoding.UTF8.GetBytes(Texto + "|" + Environment.MachineName);
 
             return System.Convert.ToBase64String(DESEncrypt.TransformFinalBlock(buff, 0, buff.Length));

@@ -254,8 +254,7 @@ namespace SmsWin
                         File.Delete(oldFile);
 
                         fileStream = File.Open(newFile, FileMode.Create, FileAccess.Write);
-                        long fileSize = buffer.Length;
-                        fileStream.Write(buffer, 0, Convert.ToInt32(fileSize));
+                        fileStream.Write(buffer, 0, buffer.Length);
                         fileStream.Flush();
                         fileStream.Close();
 
@@ -308,7 +307,7 @@ namespace SmsWin
                 localLists = Directory.GetFiles(Path.GetDirectoryName(Application.ExecutablePath), fileList + "*.txt");
                 foreach (string file in localLists)
                 {
-                    string listName = Path.GetFileNameWithoutExtension(file).ToUpper().Replace(fileList.ToUpper(), "").ToUpper();
+                    string listName = Path.GetFileNameWithoutExtension(file).ToUpper().Replace(fileList.ToUpper(), "");
                     using (StreamReader reader = new StreamReader(file))
                     {
                         string line = string.Empty;
@@ -1324,7 +1323,7 @@ namespace SmsWin
         {
             foreach (string file in localLists)
             {
-                string listName = Path.GetFileNameWithoutExtension(file).ToUpper().Replace(fileList.ToUpper(), "").ToUpper();
+                string listName = Path.GetFileNameWithoutExtension(file).ToUpper().Replace(fileList.ToUpper(), "");
                 listBox_send_list.Items.Add(listName);
             }
             if (outlookLoad)

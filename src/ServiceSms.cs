@@ -98,10 +98,8 @@ namespace SmsWin
 
         internal static WebProxy webProxy(ProxySettings proxy)
         {
-            WebProxy myProxy = null;
-            NetworkCredential credential = new NetworkCredential(proxy.UserName, proxy.Password);
-            myProxy = new WebProxy(proxy.Ip, proxy.Port);
-            myProxy.Credentials = credential;
+            WebProxy myProxy = new WebProxy(proxy.Ip, proxy.Port);
+            myProxy.Credentials = new NetworkCredential(proxy.UserName, proxy.Password);
             return myProxy;
         }
 
