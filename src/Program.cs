@@ -27,7 +27,7 @@ namespace SmsWin
                 Application.SetCompatibleTextRenderingDefault(false);
 
                 //verificar se existe password automatica
-                //1 primeiro passo: criar o DataSet de configurações
+                //criar o DataSet de configurações
                 DataSet ds = new DataSet();
                 ds.Tables.Add(Tabelas.MANAGE());
                 ds.Tables.Add(Tabelas.CONFIG());
