@@ -428,7 +428,7 @@ namespace SmsWin
         {
             try
             {
-                using (File.CreateText(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), fileList + textBox_send_list.Text + ".txt")))
+                using (File.CreateText(listFile(textBox_send_list.Text)))
                 {
                     listBox_send_list.Items.Add(textBox_send_list.Text);
                 }
